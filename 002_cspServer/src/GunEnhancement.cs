@@ -1,0 +1,8 @@
+using UnityEngine;
+using System.Xml.Serialization;
+
+/// <summary>
+/// Adds no members beyond ShopSellableItem.
+/// </summary>
+public class GunEnhancement: ShopSellableItem {
+}

@@ -1,0 +1,30 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+public class Pool : Bs
+{
+	public ModelHolder curent = null;
+	public Dictionary<ModelHolder, string> list = new Dictionary<ModelHolder, string>(new Cmp());
+	public override void Awake()
+	{
+		Save(tr.GetChild(0), true);
+	}
+	public void Save(Transform model)
+	{
+		Save(model, false);
+	}
+	public void Save(Transform model, bool hideCompnents)
+	{
+		var holder = new ModelHolder() { model = model, HideCompnents = hideCompnents, _Pool = this };
+		if (list.ContainsKey(holder))
+		{
+			curent._Pool.list.Remove(curent);
+			SALoader.DestroyRecursive(curent.model.gameObject);
+		}
+		list[curent = holder] = model.name;
+	}
+}
+
+public partial class Cmp : System.Collections.Generic.IEqualityComparer<ModelHolder>
+{
+}

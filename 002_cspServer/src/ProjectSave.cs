@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class ProjectSave : MonoBehaviour
+{
+    public ProjectSave()
+    {
+    }
+    void Start()
+    {
+    }
+    void Update()
+    {
+    }
+}
