@@ -21,4 +21,9 @@ public partial class TopoEdge : UnityEngine.Object, IEquatable<TopoEdge>
     /// Static, so this list is shared by every edge and persists across meshes.
     /// </summary>
     public static List<int> allEdgePoints = new List<int>();
+
+    public bool Equals(TopoEdge other)
+    {
+        return !ReferenceEquals(other, null) && edgePoint1 == other.edgePoint1 && edgePoint2 == other.edgePoint2;
+    }
 }

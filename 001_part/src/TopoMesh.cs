@@ -37,5 +37,15 @@ public partial class TopoMesh : ICloneable
         topoTriangles.Add(triangle);
     }
 
-
+    public object Clone()
+    {
+        var copy = (TopoMesh)MemberwiseClone();
+        copy.topoVertecies = new SerializableDictionary<int, TopoVertex>();
+        foreach (var v in topoVertecies)
+        {
+            copy.topoVertecies.Add(v.Key, v.Value);
+        }
+        copy.topoTriangles = new List<TopoTriangle>(topoTriangles);
+        return copy;
+    }
 }

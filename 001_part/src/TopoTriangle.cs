@@ -50,4 +50,14 @@ public partial class TopoTriangle : IEquatable<TopoTriangle>, ICloneable
     {
         get { return v3; }
     }
+
+    public bool Equals(TopoTriangle other)
+    {
+        return other != null && triangleID == other.triangleID;
+    }
+
+    public object Clone()
+    {
+        return MemberwiseClone();
+    }
 }

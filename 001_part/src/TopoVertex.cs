@@ -47,4 +47,22 @@ public partial class TopoVertex : IEquatable<TopoVertex>, ICloneable, IComparabl
     {
         get { return hashCode; }
     }
+
+    public bool Equals(TopoVertex other)
+    {
+        return other != null && hashCode == other.hashCode;
+    }
+
+    public object Clone()
+    {
+        return MemberwiseClone();
+    }
+
+    /// <summary>
+    /// Orders vertices by cost, the cheapest first.
+    /// </summary>
+    public int CompareTo(object obj)
+    {
+        return cost.CompareTo(((TopoVertex)obj).cost);
+    }
 }

@@ -27,4 +27,13 @@ public class Pool : Bs
 
 public partial class Cmp : System.Collections.Generic.IEqualityComparer<ModelHolder>
 {
+	// Two holders are the same when their models have the same name.
+	public bool Equals(ModelHolder x, ModelHolder y)
+	{
+		return x.model.name == y.model.name;
+	}
+	public int GetHashCode(ModelHolder obj)
+	{
+		return obj.model.name.GetHashCode();
+	}
 }

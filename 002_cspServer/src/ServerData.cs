@@ -109,3 +109,7 @@ public class DataBlob
 	public int RateOfFire;
 	
 }
+
+public class ServerData { }
+
+public class CurrencyPack { }

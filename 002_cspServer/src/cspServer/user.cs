@@ -26,7 +26,7 @@ namespace cspServer
         public List<string> friends;
 
         public Member member;
-        public string clan;
+        public string Clan;
         public int ping;
         public string deviceId;
         static System.Runtime.Serialization.Formatters.Binary.BinaryFormatter bf = null;

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class CharacterSoundController : MonoBehaviour
+{
+    public bool isWin;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class GlobalGameController : MonoBehaviour
+{
+    public int Money;
+}
