@@ -1,0 +1,8 @@
+// Starts each part's example in turn, doing the host's (the Unity editor's) part.
+public static class Program
+{
+    public static void Main()
+    {
+        MeshTool.Run();
+    }
+}
