@@ -79,9 +79,9 @@ public static class SALoader
     /// </summary>
     public static void DestroyRecursive(GameObject go)
     {
-        foreach (var child in go.GetComponentsInChildren<Transform>())
-            if (child != go.transform)
-                DestroyRecursive(child.gameObject);
+        var t = go.transform;
+        for (int i = t.childCount - 1; i >= 0; i--)
+            DestroyRecursive(t.GetChild(i).gameObject);
         UnityEngine.Object.Destroy(go);
     }
 }
