@@ -340,6 +340,11 @@ public class PlayerView : RadarPoint
         InvokeRepeating("KamikazeTimer", 1, 1);
     }
 
+    void KamikazeTimer()
+    {
+        kamikaze = true;
+    }
+
     [RPC]
     public virtual void SetPlType(int Bot)
     {
@@ -441,7 +446,7 @@ public class PlayerView : RadarPoint
                                 select from p in playerView.weapons
                                        where p.name == o.gameObject.name
                                           && o.num == unit.number
-                                       select o).First());
+                                       select o).First(s => s.Any()));
         playerView.Kills += 0;
         SendMessage("SimpleBonus", "Your new weapon: " + unit.Name, SendMessageOptions.DontRequireReceiver);
     }

@@ -100,11 +100,11 @@ public class RadarPoint : Bs
     }
 
     /// <summary>
-    /// Hands the bought unit to the buyer's client.
+    /// Hands the bought unit to the buyer: its weapon joins the buyer's view's weapons.
     /// </summary>
     public void BuyToClient(int arrayID, ShopSellableItem unit, PlayerView playerView, PhotonPlayer player)
     {
-        photonView.RPC("SetGunsAvailable", player, arrayID, playerView.forRent.Count(i => i.number == unit.number) + 1);
+        playerView.weapons = playerView.weapons.Concat(new[] { unit.gameObject }).ToArray();
     }
 
     public static class Array
