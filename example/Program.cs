@@ -4,5 +4,10 @@ public static class Program
     public static void Main()
     {
         MeshTool.Run();
+        ClanWidget.Run();
+        PlayerViews.Run();
+        ModelPool.Run();
+        VoiceChat.Run();
+        ShopRound.Run();
     }
 }
