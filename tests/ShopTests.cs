@@ -79,8 +79,8 @@ public class ShopTests
     {
         mine.Money = 100;
         Buy(1000);
-        mine.BuyGun(11, new NetworkMessageInfo());
-        mine.Buy2(true, 11);
+        mine.BuyGun(10, new NetworkMessageInfo());
+        mine.Buy2(true, 10);
         var call = Network.sentCalls.Single();
         Assert.Equal(new object[] { "SetAvatar", buyerPlayer, 100, null }, new[] { call.method, call.target, mine.Money, mine.form.text });
     }

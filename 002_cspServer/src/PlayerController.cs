@@ -20,11 +20,11 @@ public class PlayerController : MonoBehaviour, IPlayerController
     }
 
     /// <summary>
-    /// The number of items in the shop.
+    /// The index of the last item in the shop's list.
     /// </summary>
     public static int GetShopItemsList()
     {
-        return ShopStorage.shop.Values.Sum(c => c.Count);
+        return ShopStorage.shop.Values.Sum(c => c.Count) - 1;
     }
 
     public void MakeJuggernaut()
