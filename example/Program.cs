@@ -9,5 +9,6 @@ public static class Program
         ModelPool.Run();
         VoiceChat.Run();
         ShopRound.Run();
+        CaptureTheFlag.Run();
     }
 }
