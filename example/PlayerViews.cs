@@ -44,6 +44,8 @@ public static class PlayerViews
         me.SendMessage("ShowFace", ":)");
         Console.WriteLine("Me's face text: " + me.form.text);
 
+        // Only the master client may kick; this client takes that part.
+        PhotonNetwork.isMasterClient = true;
         Rpc(me, "Kick");
         Console.WriteLine("after Kick: cursor " + Screen.showCursor + ", active " + me.gameObject.activeSelf + ", in room " + (PhotonNetwork.room != null));
     }

@@ -25,7 +25,7 @@ public static class ShopRound
         var rentable = new GameObject("Primary").AddComponent<interger>();
         rentable.num = rentable.number = 8;
 
-        me.Money = 100;
+        me.Money = 60;
         foreach (var round in new[] { "paid", "rented" })
         {
             // Bob's client sends BuyGun to my view; the network hands it over with Bob as sender.

@@ -97,7 +97,7 @@ public class ClanSelectTests
     [InlineData(ClanSelect.Trigger.OnClick, "OnDoubleClick", null, false)]
     [InlineData(ClanSelect.Trigger.OnDoubleClick, "OnDoubleClick", null, true)]
     [InlineData(ClanSelect.Trigger.OnMouseOver, "OnHover", true, true)]
-    [InlineData(ClanSelect.Trigger.OnMouseOver, "OnHover", false, true)]
+    [InlineData(ClanSelect.Trigger.OnMouseOver, "OnHover", false, false)]
     [InlineData(ClanSelect.Trigger.OnPress, "OnPress", true, true)]
     [InlineData(ClanSelect.Trigger.OnPress, "OnPress", false, false)]
     [InlineData(ClanSelect.Trigger.OnRelease, "OnPress", false, true)]

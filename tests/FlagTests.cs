@@ -61,7 +61,7 @@ public class FlagTests
 		redFlag.SendMessage("Start");
 		Capture(redFlag, alice);
 		Capture(blueFlag, bob);
-		Assert.Equal("BlueFlagReturn2 RedFlagReturn2 YouHaveAFlag2 BlueScore2", Heard());
+		Assert.Equal("BlueFlagReturn2 BlueFlagReturn2 YouHaveAFlag2 BlueScore2", Heard());
 		Assert.Same(alice.transform, redFlag.transform.parent);
 		Assert.False(redFlag.collider.enabled || redFlag.GetComponent<HidingSpotController>().enabled || alice.thirdPerson.hideBody);
 		Assert.Same(redFlag, alice.health.flag);
@@ -91,7 +91,7 @@ public class FlagTests
 
 	[Theory]
 	[InlineData(true, false, "RedFlagReturn2")]
-	[InlineData(false, true, "BlueFlagReturn2")]
+	[InlineData(false, true, "RedFlagReturn2")]
 	[InlineData(false, null, "")]
 	public void SetTeamSoundsByWhetherTeamsPlayerIsLocal(bool blue, bool? localHere, string heard)
 	{
@@ -104,7 +104,7 @@ public class FlagTests
 	[InlineData(true, true, true, "YourTeamHaveFlag2 BlueScore2")]
 	[InlineData(true, false, true, "EnemyHaveYourFlag2 ScoreSound BlueScore2")]
 	[InlineData(false, false, true, "YourTeamHaveFlag2 RedScore2")]
-	[InlineData(false, true, true, "EnemyHaveYourFlag2 RedScore2")]
+	[InlineData(false, true, true, "EnemyHaveYourFlag2 ScoreSound RedScore2")]
 	public void ScoreSoundsByLocalTeamAndWhoseFlagItIs(bool blueScored, bool localBlue, bool ownFlag, string heard)
 	{
 		Game.team = Game.GetTeam(localBlue);

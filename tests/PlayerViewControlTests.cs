@@ -14,6 +14,7 @@ public class PlayerViewControlTests
         UnityEngine.SceneManagement.SceneManager.LoadScene("test");
         Network.sentCalls.Clear();
         Screen.showCursor = false;
+        PhotonNetwork.isMasterClient = false;
         PhotonNetwork.room = new Room();
         var go = new GameObject("Me");
         go.AddComponent<PhotonView>();
@@ -35,8 +36,11 @@ public class PlayerViewControlTests
     }
 
     [Fact]
-    public void KickShowsTheCursorEnablesTheCamerasDeactivatesThePlayerAndLeavesTheRoom()
+    public void KickFromTheMasterClientShowsTheCursorEnablesTheCamerasDeactivatesThePlayerAndLeavesTheRoom()
     {
+        Rpc("Kick");
+        Assert.Equal((false, true, false), (Screen.showCursor, local.gameObject.activeSelf, PhotonNetwork.room == null));
+        PhotonNetwork.isMasterClient = true;
         Rpc("Kick");
         Assert.True(Screen.showCursor);
         Assert.True(eye.enabled);
@@ -52,6 +56,19 @@ public class PlayerViewControlTests
         Assert.Equal((true, true), (local.bot, controller.isAiBattleplayer));
         Rpc("SetBot", false);
         Assert.Equal((false, true), (local.bot, controller.isAiBattleplayer));
+    }
+
+    [Fact]
+    public void SetKamikazeFollowsItsFlag()
+    {
+        Rpc("SetKamikaze", false);
+        Time.Advance(1);
+        Assert.False(local.kamikaze);
+        Rpc("SetKamikaze", true);
+        Assert.True(local.kamikaze);
+        Rpc("SetKamikaze", false);
+        Time.Advance(2);
+        Assert.False(local.kamikaze);
     }
 
     [Fact]

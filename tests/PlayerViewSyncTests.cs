@@ -58,7 +58,7 @@ public class PlayerViewSyncTests
         Rpc(local, "setMod", 1);
 
         Assert.Equal((3, 2, 4, true, 150), (local.Kills, local.Deaths, local.skin, local.registered, local.Money));
-        Assert.Equal((12, 13, 4), (local.rank, proxy.rank, other.rank));
+        Assert.Equal((12, 14, 5), (local.rank, proxy.rank, other.rank));
         Assert.Equal(("Ace", "Me", "1.2", "abc1"), (local.CurrentPlayerName, local.PlayerName, local.vers, local.clanTag));
         Assert.Equal(("Ace", "Bob"), (local.form.text, proxy.form.text));
         Assert.Equal((PlayerView.Type.Mod, PlayerView.Type.None, PlType.bot), (proxy.type, other.type, player.type));
@@ -78,6 +78,17 @@ public class PlayerViewSyncTests
         Rpc(proxy, "SetRank", 20f);
         Assert.Equal((0, 0, 0, 0, false, 0), (proxy.Kills, proxy.Deaths, proxy.skin, proxy.Money, proxy.registered, proxy.rank));
         Assert.Empty(Network.sentCalls);
+    }
+
+    [Fact]
+    public void ADestroyedViewNoLongerFollowsThePlayerList()
+    {
+        player.InvalidatePlayerList();
+        Assert.Equal("Bob", proxy.form.text);
+        UnityEngine.Object.Destroy(proxy.gameObject);
+        proxy.CurrentPlayerName = "Gone";
+        player.InvalidatePlayerList();
+        Assert.Equal("Bob", proxy.form.text);
     }
 
     [Theory, InlineData("noname"), InlineData(""), InlineData("Me")]

@@ -77,7 +77,7 @@ public class PoolTests
     }
 
     [Fact]
-    public void ANewNameJoinsThePoolAndItsHolderHidesOnlyTheModel()
+    public void ANewNameJoinsThePoolItsHolderHidesOnlyTheModelAndAnOlderNameReplacesItsOwn()
     {
         var soldier = Model("soldier");
         var pool = Level(soldier);
@@ -94,5 +94,10 @@ public class PoolTests
         Assert.False(tank.gameObject.activeSelf);
         Assert.True(tank.GetChild(0).GetComponent<Renderer>().enabled);
         Assert.True(tank.GetChild(0).GetComponent<MonoBehaviour>().enabled);
+
+        var soldier2 = Model("soldier");
+        pool.Save(soldier2);
+        Assert.True(soldier == null && tank != null);
+        Assert.Equal(new[] { soldier2, tank }, pool.list.Keys.Select(h => h.model).OrderBy(m => m.name));
     }
 }

@@ -52,12 +52,12 @@ public class ShopTests
     [Fact]
     public void PurchaseThatPaysThenRental()
     {
-        mine.Money = 100;
+        mine.Money = 80;
         Buy(9);
-        Assert.Equal(new object[] { 50, "Ak47" }, new object[] { mine.Money, buyer.weapons.Last().name });
+        Assert.Equal(new object[] { 30, "Ak47" }, new object[] { mine.Money, buyer.weapons.Last().name });
 
         Buy(9);
-        Assert.Equal(new object[] { 0, "<b>In slot: </b>2\n<b>Count: </b>0", "Primary" }, new object[] { mine.Money, mine.form.text, buyer.forRent.Single().name });
+        Assert.Equal(new object[] { 30, "<b>In slot: </b>2\n<b>Count: </b>0", "Primary" }, new object[] { mine.Money, mine.form.text, buyer.forRent.Single().name });
         Assert.Empty(Network.sentCalls);
     }
 
@@ -67,7 +67,7 @@ public class ShopTests
         mine.Money = 40;
         Buy(9);
         var call = Network.sentCalls.Single();
-        Assert.Equal(new object[] { "SetGunsAvailable", buyerPlayer, 9, 0, 0, "Primary" }, new[] { call.method, call.target, call.args[0], call.args[1], mine.Money, buyer.forRent.Single().name });
+        Assert.Equal(new object[] { "SetGunsAvailable", buyerPlayer, 9, 0, 40, "Primary" }, new[] { call.method, call.target, call.args[0], call.args[1], mine.Money, buyer.forRent.Single().name });
 
         mine.weapons = buyer.weapons;
         mine.SetGunsAvailable(8, 4);

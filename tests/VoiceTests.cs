@@ -55,7 +55,7 @@ public class VoiceTests
     }
 
     [Fact]
-    public void PacketGoesBufferedOnlyAfterAPauseWhileStreaming()
+    public void PacketGoesAfterDelayOnlyAfterAPauseWhileStreamingAndIsNeverBuffered()
     {
         var queue = Voice(proxy).stream.id.packetQueue.packets;
         void Sends(byte packet, PhotonTargets target, DataReceivedMode mode)
@@ -69,12 +69,12 @@ public class VoiceTests
         Time.Advance(0.2f);
         Sends(1, PhotonTargets.Others, DataReceivedMode.Any);
         USpeaker.instance.stream = true;
-        Sends(2, PhotonTargets.OthersBuffered, DataReceivedMode.AfterDelay);
+        Sends(2, PhotonTargets.Others, DataReceivedMode.AfterDelay);
         Assert.Equal(0.2f, mine.lastTimeVoiceReceved);
         Time.Advance(0.05f);
         Sends(3, PhotonTargets.Others, DataReceivedMode.Any);
         Time.Advance(0.1f);
-        Sends(4, PhotonTargets.OthersBuffered, DataReceivedMode.AfterDelay);
+        Sends(4, PhotonTargets.Others, DataReceivedMode.AfterDelay);
         Assert.Equal(4, Network.sentCalls.Count);
     }
 

@@ -37,9 +37,10 @@ public class ClanSelect : MonoBehaviour
 	/// </summary>
 	void OnEnable () { if (mStarted && mHighlighted) OnHover(UICamera.IsHighlighted(gameObject)); }
 	/// <summary>
-	/// Sends on any hover change, both over and out, when the trigger is OnMouseOver.
+	/// Sends when the pointer comes over with the OnMouseOver trigger, or leaves with OnMouseOut;
+	/// keeps the hover state for OnEnable.
 	/// </summary>
-	void OnHover (bool isOver) { if (enabled && trigger == Trigger.OnMouseOver) Send(); }
+	void OnHover (bool isOver) { if (enabled) { if ((isOver && trigger == Trigger.OnMouseOver) || (!isOver && trigger == Trigger.OnMouseOut)) Send(); mHighlighted = isOver; } }
 	void OnPress (bool isPressed)
 	{ if (enabled)
 		{

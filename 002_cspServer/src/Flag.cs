@@ -60,10 +60,10 @@ public class Flag : Bs
 			if (team.here != null)
 			{
 				if (team.here.local)
-					LocalSounds.S.PlaySound(BlueFlagReturn2);
+					LocalSounds.S.PlaySound(RedFlagReturn2);
 
 				else
-					LocalSounds.S.PlaySound(RedFlagReturn2);
+					LocalSounds.S.PlaySound(BlueFlagReturn2);
 			}
 		}
 	}
@@ -122,6 +122,7 @@ public class Flag : Bs
 				if (Game.team.flag == this)
 					LocalSounds.S.PlaySound(EnemyHaveYourFlag2);
 				
+				LocalSounds.S.PlaySound(ScoreSound);
 				LocalSounds.S.PlaySound(RedScore2);
 			}
 		}
@@ -149,7 +150,7 @@ public class Flag : Bs
 		{
 			// A null cast result skips parenting but the flag still becomes uncollidable and
 			// carried.
-			NetworkObject el = (NetworkObject)o;
+			NetworkObject el = o as NetworkObject;
 			
 			if (el != null)
 				transform.parent = el.transform;

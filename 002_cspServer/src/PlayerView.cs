@@ -55,6 +55,7 @@ public class PlayerView : RadarPoint
 
     public AudioClip[] multiKillSounds;
     public AudioClip[] FragLeft;
+    private Action playerListInvalidated;
 
     public int Captures
     {
@@ -107,7 +108,7 @@ public class PlayerView : RadarPoint
     {
         base.OnPlConnected();
         pl = Launcher.mc().playerLink;
-        pl.playerListInvalidateEvent += () => MonoBehaviourEx.Map(team, UpdatePoint);
+        pl.playerListInvalidateEvent += playerListInvalidated = () => MonoBehaviourEx.Map(team, UpdatePoint);
     }
 
     public override void OnDestroy()
@@ -115,7 +116,7 @@ public class PlayerView : RadarPoint
         base.OnDestroy();
 
         if (pl)
-            pl.playerListInvalidateEvent -= () => MonoBehaviourEx.Map(team, UpdatePoint);
+            pl.playerListInvalidateEvent -= playerListInvalidated;
     }
 
     public void OnInspectorGUI()
@@ -180,7 +181,7 @@ public class PlayerView : RadarPoint
     {
         if (lastTimeVoiceReceved + .1f < Time.timeSinceLevelLoad && USpeaker.instance.stream)
         {
-            apc((x, e) => x.GetComponent<PlayerView>().SendMessage("voice", data, e), PhotonTargets.OthersBuffered, DataReceivedMode.AfterDelay);
+            apc((x, e) => x.GetComponent<PlayerView>().SendMessage("voice", data, e), PhotonTargets.Others, DataReceivedMode.AfterDelay);
             lastTimeVoiceReceved = Time.timeSinceLevelLoad;
         }
         else
@@ -337,7 +338,11 @@ public class PlayerView : RadarPoint
         {
             return;
         }
-        InvokeRepeating("KamikazeTimer", 1, 1);
+        kamikaze = k;
+        if (k)
+            InvokeRepeating("KamikazeTimer", 1, 1);
+        else
+            CancelInvoke("KamikazeTimer");
     }
 
     void KamikazeTimer()
@@ -413,13 +418,13 @@ public class PlayerView : RadarPoint
             return;
         }
         var unit = ShopStorage.shop[PlayerController.PC.shopCategories[arrayID - 8]][arrayID];
-        Money -= unit.Price;
-        if (Money < 0)
-        {
-            Money = 0;
-        }
         if (Money >= unit.Price)
         {
+            Money -= unit.Price;
+            if (Money < 0)
+            {
+                Money = 0;
+            }
             BuyToClient(arrayID, unit, playerView, player);
             return;
         }
@@ -533,7 +538,7 @@ public class PlayerView : RadarPoint
         }
         foreach (var point in FindObjectsOfType<RadarPoint>())
         {
-            if (!point.photonView.isMine && --point.GetComponentInParent<PlayerView>().rank == num)
+            if (!point.photonView.isMine && point.GetComponentInParent<PlayerView>().rank - 1 == num)
             {
                 point.GetComponentInParent<PlayerView>().rank = ++point.GetComponentInParent<PlayerView>().rank;
             }
@@ -568,8 +573,12 @@ public class PlayerView : RadarPoint
     }
 
     [RPC]
-    public virtual void Kick()
+    public virtual void Kick(PhotonMessageInfo info)
     {
+        if (!info.sender.isMasterClient)
+        {
+            return;
+        }
         Screen.showCursor = true;
         GetComponentsInChildren<Camera>().ForSet(obj => obj.enabled = true);
         gameObject.SetActiveRecursively(false);

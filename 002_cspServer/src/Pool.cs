@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
+using System.Linq;
 
 public class Pool : Bs
 {
@@ -18,6 +19,7 @@ public class Pool : Bs
 		var holder = new ModelHolder() { model = model, HideCompnents = hideCompnents, _Pool = this };
 		if (list.ContainsKey(holder))
 		{
+			curent = list.Keys.First(k => list.Comparer.Equals(k, holder));
 			curent._Pool.list.Remove(curent);
 			SALoader.DestroyRecursive(curent.model.gameObject);
 		}

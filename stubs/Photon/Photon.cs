@@ -1,6 +1,7 @@
 // Stand-in for Photon Unity Networking (PUN) and ExitGames.Client.Photon, which can't be had here.
 // This process is one client (see UnityEngine.Network): an RPC runs here when its target includes
 // this client, and every RPC that goes to anyone else is kept on UnityEngine.Network.sentCalls.
+// A method whose last parameter is a PhotonMessageInfo gets one that names this client as sender.
 using System.Collections.Generic;
 using UnityEngine;
 
@@ -28,7 +29,8 @@ namespace ExitGames.Client.Photon
 public static class PhotonNetwork
 {
     public static readonly PhotonPlayer player = new PhotonPlayer(1);
-    public static bool isMasterClient { get; set; }
+    public static PhotonPlayer masterClient { get; set; }
+    public static bool isMasterClient { get { return masterClient == player; } set { masterClient = value ? player : null; } }
     public static Room room { get; set; } = new Room();
 
     public static void LeaveRoom() { room = null; }
@@ -39,6 +41,7 @@ public class PhotonPlayer
     public readonly int ID;
     public PhotonPlayer(int id) { ID = id; }
     public bool isLocal { get { return this == PhotonNetwork.player; } }
+    public bool isMasterClient { get { return this == PhotonNetwork.masterClient; } }
     public override string ToString() { return "photon player " + ID; }
 }
 
@@ -64,12 +67,12 @@ public class PhotonView : UnityEngine.MonoBehaviour
     {
         bool all = target == PhotonTargets.All || target == PhotonTargets.AllBuffered;
         bool here = all || (target == PhotonTargets.MasterClient && PhotonNetwork.isMasterClient);
-        Network.Send(this, methodName, target, parameters, here, all || !here);
+        Network.Send(this, methodName, target, parameters, here, all || !here, new PhotonMessageInfo { sender = PhotonNetwork.player });
     }
 
     public void RPC(string methodName, PhotonPlayer targetPlayer, params object[] parameters)
     {
-        Network.Send(this, methodName, targetPlayer, parameters, targetPlayer == PhotonNetwork.player, targetPlayer != PhotonNetwork.player);
+        Network.Send(this, methodName, targetPlayer, parameters, targetPlayer == PhotonNetwork.player, targetPlayer != PhotonNetwork.player, new PhotonMessageInfo { sender = PhotonNetwork.player });
     }
 }
 

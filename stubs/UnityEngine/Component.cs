@@ -76,6 +76,11 @@ namespace UnityEngine
         {
             Time.invokes.RemoveAll(i => i.target == this);
         }
+
+        public void CancelInvoke(string methodName)
+        {
+            Time.invokes.RemoveAll(i => i.target == this && i.method == methodName);
+        }
     }
 
     public class Transform : Component

@@ -2,6 +2,7 @@
 // process is one client: an RPC runs here, on the view's scripts, when its target includes this
 // client, and every RPC that goes to anyone else is kept on Network.sentCalls.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -22,10 +23,10 @@ namespace UnityEngine
         public static NetworkPlayer player { get { return new NetworkPlayer(0); } }
         public static readonly List<SentCall> sentCalls = new List<SentCall>();
 
-        internal static void Send(Component view, string method, object target, object[] args, bool here, bool away)
+        internal static void Send(Component view, string method, object target, object[] args, bool here, bool away, object info = null)
         {
             if (away) sentCalls.Add(new SentCall { view = view, method = method, target = target, args = args });
-            if (here) view.gameObject.Deliver(method, args);
+            if (here && !view.gameObject.Deliver(method, args) && info != null) view.gameObject.Deliver(method, args.Concat(new[] { info }).ToArray());
         }
     }
 
