@@ -226,10 +226,9 @@ public class PlayerView : RadarPoint
                 var PlFaceLink = "http://avatars.example/images/no.jpg";
                 StartCoroutine(UriCache.u.DownloadTexture(PlFaceLink, null, obj => { }, (asset, url) =>
                                                                                                                {
-                                                                                                                   var key = url;
                                                                                                                    if (face == null)
                                                                                                                    {
-                                                                                                                       UriCache.u.list[key] = asset;
+                                                                                                                       UriCache.u.list[url] = asset;
                                                                                                                    }
                                                                                                                    face = asset;
                                                                                                                    apc(Array.Create(face.EncodeToPNG()), PhotonTargets.AllBuffered, DataReceivedMode.Fast);
@@ -277,17 +276,13 @@ public class PlayerView : RadarPoint
             return;
         }
         this.bot = bot;
-        switch (bot)
+        if (bot)
         {
-            case true:
-                {
-                    var playerController = gameObject.GetComponent<PlayerController>();
-                    if (playerController != null)
-                    {
-                        playerController.isAiBattleplayer = true;
-                    }
-                }
-                break;
+            var playerController = gameObject.GetComponent<PlayerController>();
+            if (playerController != null)
+            {
+                playerController.isAiBattleplayer = true;
+            }
         }
     }
 
@@ -311,11 +306,11 @@ public class PlayerView : RadarPoint
         {
             this.clanTag = clanTag;
         }
-        foreach (var pwre in plr())
+        foreach (var player in plr())
         {
-            if (pwre.MyClan)
+            if (player.MyClan)
             {
-                pwre.ClanChanged();
+                player.ClanChanged();
             }
         }
         foreach (var point in FindObjectsOfType<RadarPoint>())
@@ -351,13 +346,13 @@ public class PlayerView : RadarPoint
     }
 
     [RPC]
-    public virtual void SetPlType(int Bot)
+    public virtual void SetPlType(int value)
     {
         if (!IsMySkin())
         {
             return;
         }
-        this.pl.plType = Enum.IsDefined(typeof(PlType), Bot) ? (PlType)Bot : 0;
+        this.pl.plType = Enum.IsDefined(typeof(PlType), value) ? (PlType)value : 0;
     }
 
     [RPC]
@@ -404,10 +399,9 @@ public class PlayerView : RadarPoint
     public void BuyGun(int arrayID, object from)
     {
         var player = from as PhotonPlayer;
-        var playerId = 0;
         var playerLink = Launcher.mc().playerLink;
-        var playerView = Launcher.mc().playerLink.GetPlayerByChannel(player);
-        if (arrayID == 1000 & playerId != -1)
+        var playerView = playerLink.GetPlayerByChannel(player);
+        if (arrayID == 1000)
         {
             photonView.RPC("SetAvatar", player);
             return;
@@ -428,16 +422,13 @@ public class PlayerView : RadarPoint
             BuyToClient(arrayID, unit, playerView, player);
             return;
         }
-        var callers = 0f;
-        var freeBullets = 0f;
-        playerView.callSaves.FindCall(playerView.callSaves.call(arrayID, callers));
+        playerView.callSaves.FindCall(playerView.callSaves.call(arrayID, 0));
         var count = playerView.forRent.Count(i => i.number == unit.number);
         var claim = new ClaimBullet();
         claim.callerID = arrayID.ToString();
         claim.position = transform.position;
         claim.all = count;
-        claim.freeBullet = (int)freeBullets;
-        var claimData = claim;
+        claim.freeBullet = 0;
         if (!playerView.weapons.Any(x => x.GetComponentInChildren<Gun>().numberInShop == arrayID))
         {
             photonView.RPC("SetGunsAvailable", player, arrayID, playerView.forRent.Count(i => i.number == unit.number));
@@ -452,7 +443,6 @@ public class PlayerView : RadarPoint
                                        where p.name == o.gameObject.name
                                           && o.num == unit.number
                                        select o).First(s => s.Any()));
-        playerView.Kills += 0;
         SendMessage("SimpleBonus", "Your new weapon: " + unit.Name, SendMessageOptions.DontRequireReceiver);
     }
 
@@ -485,9 +475,9 @@ public class PlayerView : RadarPoint
             else
             {
                 Money -= 10;
-                foreach (GlobalGameController PRO in GameObject.FindObjectsOfType(typeof(GlobalGameController)))
+                foreach (GlobalGameController controller in GameObject.FindObjectsOfType(typeof(GlobalGameController)))
                 {
-                    PRO.Money -= 10;
+                    controller.Money -= 10;
                 }
             }
             callSaves.Add(new AutoKitSave(arrayId, 0));
@@ -540,7 +530,7 @@ public class PlayerView : RadarPoint
         {
             if (!point.photonView.isMine && point.GetComponentInParent<PlayerView>().rank - 1 == num)
             {
-                point.GetComponentInParent<PlayerView>().rank = ++point.GetComponentInParent<PlayerView>().rank;
+                point.GetComponentInParent<PlayerView>().rank++;
             }
         }
         this.rank = num;
@@ -553,12 +543,10 @@ public class PlayerView : RadarPoint
         {
             return;
         }
-        photonView.viewID.ToString();
         var findGameName = this.findGameName();
         if (!string.IsNullOrEmpty(s))
         {
-            var t = findGameName != s;
-            if (t)
+            if (findGameName != s)
             {
                 apc((x, i) => x.CurrentPlayerName = s, PhotonTargets.OthersBuffered, DataReceivedMode.Fast);
                 CurrentPlayerName = s;
@@ -599,17 +587,16 @@ public class PlayerView : RadarPoint
     public void SetVers(string vers)
     {
         this.vers = vers;
-        var vs = pl;
-        if (vs != null)
+        if (pl != null)
         {
-            vs.InvalidatePlayerList();
+            pl.InvalidatePlayerList();
         }
     }
 
     [RPC]
     void voice(byte[] data)
     {
-        var out_is = new BitStream(data);
+        var bitStream = new BitStream(data);
         var speakerVoice = GetComponent<SpeakerVoice>();
         if (speakerVoice == null)
         {
@@ -636,7 +623,7 @@ public class PlayerView : RadarPoint
         {
             return;
         }
-        q.Serialize(out_is);
+        q.Serialize(bitStream);
         speakerVoice.newSample = true;
     }
 
