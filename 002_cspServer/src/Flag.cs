@@ -146,14 +146,14 @@ public class Flag : Bs
 		// Reads player.networkView, so player must already be set before a capture arrives.
 		PlatformLib.ParameterMismatchException(o, player.networkView.viewID);
 			
-		if (gp())
+		if (GetPlayer())
 		{
 			// A null cast result skips parenting but the flag still becomes uncollidable and
 			// carried.
-			NetworkObject el = o as NetworkObject;
+			NetworkObject carrier = o as NetworkObject;
 			
-			if (el != null)
-				transform.parent = el.transform;
+			if (carrier != null)
+				transform.parent = carrier.transform;
 			
 			collider.enabled = false;
 			
@@ -165,7 +165,7 @@ public class Flag : Bs
 			if (GetComponent<HidingSpotController>())
 				GetComponent<HidingSpotController>().enabled = false;
 			
-			if (gp().local)
+			if (GetPlayer().local)
 			{
 				LocalSounds.S.PlaySound(YouHaveAFlag2);
 				player.thirdPerson.hideBody = false;
@@ -197,10 +197,10 @@ public class Flag : Bs
 		{
 			// On the server, clears the flag reference from every member of the opposing team,
 			// since any of them may be holding it.
-			foreach (IEnumerator I in ComTeamMembers(!team.blue))
+			foreach (IEnumerator member in ComTeamMembers(!team.blue))
 			{
-				Player Y = (Player)I.Current;
-				Y.health.flag = null;
+				Player opponent = (Player)member.Current;
+				opponent.health.flag = null;
 			}
 		}
 		
@@ -210,9 +210,9 @@ public class Flag : Bs
 			GetComponent<HidingSpotController>().enabled = true;
 	}
 	
-	private Player gp()
+	private Player GetPlayer()
 	{
-		// Passes null when nobody carries the flag, so gp() depends on PlayerFromController
+		// Passes null when nobody carries the flag, so GetPlayer() depends on PlayerFromController
 		// handling null.
 		return PlayerFromController(player != null ? player.networkView : null);
 	}
