@@ -70,40 +70,40 @@ public class ClanSelect : MonoBehaviour
 			UIWidget[] widgets = target.GetComponentsInChildren<UIWidget>();
             
             // Needs a connected player; an unset ServerConnection.instance or player throws here.
-            cspServer.UserView MySv = ServerConnection.instance.player;
+            cspServer.UserView player = ServerConnection.instance.player;
 
 
 
-            foreach (UIWidget mW in widgets)
+            foreach (UIWidget widget in widgets)
 			{
 
 				// An unlisted clan sets nothing and tints nothing in this branch, unlike the
 				// single widget branch below.
-				switch (MySv.Clan)
+				switch (player.Clan)
 				{
 					// With several widgets MyGlobals.Clans ends up holding the state of the last
 					// one in the loop.
-					case "":MyGlobals.Clans = NGUITools.GetActive(mW); 
-					    mW.color = active ? Color.white : Color.grey;
+					case "":MyGlobals.Clans = NGUITools.GetActive(widget); 
+					    widget.color = active ? Color.white : Color.grey;
 				     break;
 
 					// This clan value forces Clans true whatever the widget's state.
 					case "fvgk":MyGlobals.Clans = true;
-					    mW.color = active ? Color.white : Color.grey;
+					    widget.color = active ? Color.white : Color.grey;
 				     break;
 
-					case "fvgp":MyGlobals.Clans= NGUITools.GetActive(mW); 
-					    mW.color = active ? Color.white : Color.grey;
+					case "fvgp":MyGlobals.Clans= NGUITools.GetActive(widget); 
+					    widget.color = active ? Color.white : Color.grey;
 				     break;
 
                     case "fvgfa":
-                        MyGlobals.Clans = NGUITools.GetActive(mW);
-                        mW.color = active ? Color.white : Color.grey;
+                        MyGlobals.Clans = NGUITools.GetActive(widget);
+                        widget.color = active ? Color.white : Color.grey;
                         break;
                     
                     case "fvgfvg":
-                        MyGlobals.Clans = NGUITools.GetActive(mW);
-                        mW.color = active ? Color.white : Color.grey;
+                        MyGlobals.Clans = NGUITools.GetActive(widget);
+                        widget.color = active ? Color.white : Color.grey;
 					     break;
 
 					default : 
@@ -115,42 +115,42 @@ public class ClanSelect : MonoBehaviour
 		}
 		else
 		{
-			UIWidget mw = target.GetComponent<UIWidget>();
+			UIWidget widget = target.GetComponent<UIWidget>();
 
-            cspServer.UserView MySv = ServerConnection.instance.player;
+            cspServer.UserView player = ServerConnection.instance.player;
 
 
             // A null Clan goes to the default case, since switching on a null string matches no
             // case label.
-            switch (MySv.Clan)
+            switch (player.Clan)
 			{
-				case "":MyGlobals.Clans = NGUITools.GetActive(mw); 
-					mw.color = active ? Color.white : Color.grey;
+				case "":MyGlobals.Clans = NGUITools.GetActive(widget); 
+					widget.color = active ? Color.white : Color.grey;
 				break;
 
 				case "fvgk":MyGlobals.Clans = true;
-					mw.color = active ? Color.white : Color.grey;
+					widget.color = active ? Color.white : Color.grey;
 				break;
 
-				case "fvgp":MyGlobals.Clans = NGUITools.GetActive(mw); 
-					mw.color = active ? Color.white : Color.grey;
+				case "fvgp":MyGlobals.Clans = NGUITools.GetActive(widget); 
+					widget.color = active ? Color.white : Color.grey;
 				break;
 
                 case "fvgfa":
-                    MyGlobals.Clans = NGUITools.GetActive(mw);
-                    mw.color = active ? Color.white : Color.grey;
+                    MyGlobals.Clans = NGUITools.GetActive(widget);
+                    widget.color = active ? Color.white : Color.grey;
 			        break;
 
                 case "fvgfvg":
-                    MyGlobals.Clans = NGUITools.GetActive(mw);
-                    mw.color = active ? Color.white : Color.grey;
+                    MyGlobals.Clans = NGUITools.GetActive(widget);
+                    widget.color = active ? Color.white : Color.grey;
 				break;
 
 				// Unlisted clans act like the empty clan here: Clans follows the widget's active
 				// state.
 				default : 
-					MyGlobals.Clans= NGUITools.GetActive(mw); 
-					mw.color = active ? Color.white : Color.grey;
+					MyGlobals.Clans= NGUITools.GetActive(widget); 
+					widget.color = active ? Color.white : Color.grey;
 				break;
             }
         }
