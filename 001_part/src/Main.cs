@@ -196,8 +196,7 @@ public class Main : MonoBehaviour
 
     public void GetGameObjectcolliders()
     {
-        Collider[] arr_colliders = GetComponents<Collider>();
-        AddColliders(arr_colliders);
+        AddColliders(GetComponents<Collider>());
     }
 
     public void AddColliders(Collider[] carr)
