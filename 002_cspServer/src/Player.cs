@@ -23,12 +23,12 @@ public class Player : Shared {
     /// The animation names must match the clip names on the character model exactly. A mismatched
     /// name means the clip is never found.
     /// </summary>
-    private const string crouchRunAnim = ("crouch_run");
-    private const string idleAnim = ("idle");
-    private const string crouchIdleAnim = ("crouch");
-    private const string runAnim = ("run");
-    private const string jumpAnim = ("jump");
-    private const string playerCrouchAnim = ("playerCrouch");
+    private const string crouchRunAnim = "crouch_run";
+    private const string idleAnim = "idle";
+    private const string crouchIdleAnim = "crouch";
+    private const string runAnim = "run";
+    private const string jumpAnim = "jump";
+    private const string playerCrouchAnim = "playerCrouch";
     //Sounds
     public AudioClip buySound, FlashLightSound, exhaused, spraySound, kamikazeSoundExpl;
     public AudioClip[] bulletric;
